@@ -23,7 +23,43 @@ namespace ZenbeVel.Tests
             }
             finally
             {
-                Ui.Run(() => login.Close());
+                Backend.CloseAll();
+            }
+        }
+
+        [Fact]
+        public void LoginOpensHomeWithTheRightAccountAndShowsTheServersMessageWithAWrongOne()
+        {
+            using (var server = Backend.Start())
+            {
+                try
+                {
+                    Form_Home home = Backend.LogIn(server);
+                    Assert.Equal("Pizzeria Roma", Ui.Run(() => Ui.Get<Label>(home, "Label_RestaurantName").Text));
+                    Assert.Equal(Backend.Url(server), Settings.Default.Login_API_URL);
+                    Assert.Equal(Backend.EMAIL, Settings.Default.Login_Username);
+                    Backend.CloseAll();
+
+                    Settings.Default.Is_Logout = true;
+                    var login = Ui.Run(() => { var form = new Form_Login(); form.Show(); return form; });
+                    Ui.Run(() =>
+                    {
+                        Ui.Get<TextBox>(login, "TextBox_API").Text = Backend.Url(server);
+                        Ui.Get<TextBox>(login, "TextBox_Password").Text = "wrong";
+                    });
+                    Ui.Post(() => Ui.Get<Button>(login, "Button_Authenticate").PerformClick());
+                    Assert.Equal("These credentials do not match our records.\n", Ui.Answer(true));
+                    Assert.Empty(Ui.Run(() => Application.OpenForms.OfType<Form_Home>().ToList()));
+                    Backend.CloseAll();
+
+                    Settings.Default.Is_Logout = false;
+                    Ui.Run(() => new Form_Login().Show());
+                    Ui.OpenForm<Form_Home>();
+                }
+                finally
+                {
+                    Backend.CloseAll();
+                }
             }
         }
     }
