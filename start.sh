@@ -1,9 +1,15 @@
 #!/usr/bin/env bash
-# Starts the shop backend's replacement (stubs/Server) on 127.0.0.1:${PORT:-5080}, then the program.
+# Starts the stand-ins of stubs/ and the program: the shop backend's replacement on
+# 127.0.0.1:${PORT:-5080}, CUPS with the PDF queue (each print lands in ~/PDF), the sound card
+# as a WAV file (/tmp/zenbevel-sound.wav) and the WebBrowser's HTML engine stand-in.
 # Without a display it runs the program under Xvfb. Build first with the README's test command.
 set -u
 cd "$(dirname "$0")"
 PORT=${PORT:-5080}
+export MONO_BROWSER_ENGINE=webkit
+export ALSA_CONFIG_PATH="$PWD/stubs/alsa/asound.conf"
+pgrep -x cupsd >/dev/null || cupsd
+lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 mono stubs/Server/bin/Debug/net48/ShopServer.exe "$PORT" &
 server=$!
 trap 'kill $server 2>/dev/null' EXIT

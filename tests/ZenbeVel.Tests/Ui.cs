@@ -16,6 +16,10 @@ namespace ZenbeVel.Tests
 
         static Ui()
         {
+            // As start.sh does: the HTML engine stand-in and the sound card as a file.
+            Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", System.IO.Path.GetFullPath(System.IO.Path.Combine(
+                AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/alsa/asound.conf")));
             var ready = new ManualResetEvent(false);
             Control host = null;
             var thread = new Thread(() =>
