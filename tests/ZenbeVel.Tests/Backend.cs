@@ -1,8 +1,11 @@
+using Newtonsoft.Json.Linq;
 using System;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using ZenbeVel.Properties;
 
@@ -40,6 +43,20 @@ namespace ZenbeVel.Tests
             });
             return Ui.OpenForm<Form_Home>();
         }
+
+        /// <summary>Asks the server as the program does, for what it now holds.</summary>
+        public static JObject Api(ShopServer.Server server, string path, params string[] fields)
+        {
+            var form = new NameValueCollection { { "email", EMAIL }, { "password", PASSWORD } };
+            for (int i = 0; i < fields.Length; i += 2) form[fields[i]] = fields[i + 1];
+            using (var client = new WebClient())
+            {
+                return JObject.Parse(Encoding.UTF8.GetString(client.UploadValues(Url(server) + "/print-app/" + path, form)));
+            }
+        }
+
+        public static Content_Home HomePage(Form_Home home) =>
+            Ui.WaitFor(() => Ui.Get<Panel>(home, "Panel_Contents").Tag as Content_Home);
 
         /// <summary>Closes every window the test left open.</summary>
         public static void CloseAll()

@@ -58,6 +58,14 @@ namespace ZenbeVel.Tests
         public static T OpenForm<T>(int seconds = 30) where T : Form =>
             WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible), seconds);
 
+        /// <summary>A control that the program made in code, found by its name under a form.</summary>
+        public static T Find<T>(Control owner, string name) where T : Control =>
+            WaitFor(() => owner.Controls.Find(name, true).OfType<T>().FirstOrDefault());
+
+        /// <summary>Clicks a button or a picture as a user does, without waiting for what it opens.</summary>
+        public static void Click(Control control) =>
+            Post(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
+
         public static T Get<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
