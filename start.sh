@@ -9,6 +9,7 @@ PORT=${PORT:-5080}
 export MONO_BROWSER_ENGINE=webkit
 export ALSA_CONFIG_PATH="$PWD/stubs/alsa/asound.conf"
 pgrep -x cupsd >/dev/null || cupsd
+for i in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 mono stubs/Server/bin/Debug/net48/ShopServer.exe "$PORT" &
 server=$!

@@ -58,6 +58,26 @@ namespace ZenbeVel.Tests
         public static Content_Home HomePage(Form_Home home) =>
             Ui.WaitFor(() => Ui.Get<Panel>(home, "Panel_Contents").Tag as Content_Home);
 
+        private static readonly string PDF_FOLDER = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+
+        public static int Printed() => Directory.Exists(PDF_FOLDER) ? Directory.GetFiles(PDF_FOLDER).Length : 0;
+
+        /// <summary>
+        /// Waits until the PDF queue has written one more file than before. A message box that the
+        /// print raises on the way (Mono's printing raises one, see the README) is answered, since
+        /// the job is only handed to CUPS once the print returns.
+        /// </summary>
+        public static void WaitForPrint(int before)
+        {
+            Ui.WaitFor(() =>
+            {
+                if (Printed() > before) return "printed";
+                Dialog_MessageBox box = Application.OpenForms.OfType<Dialog_MessageBox>().FirstOrDefault();
+                if (box != null) Ui.Get<Button>(box, "Button_OK").PerformClick();
+                return null;
+            }, 60);
+        }
+
         /// <summary>Closes every window the test left open.</summary>
         public static void CloseAll()
         {

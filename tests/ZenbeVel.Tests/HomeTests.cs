@@ -95,7 +95,7 @@ namespace ZenbeVel.Tests
         }
 
         [Fact]
-        public void PrintReportShowsTheDaysCompletedOrders()
+        public void PrintReportShowsAndPrintsTheDaysCompletedOrders()
         {
             using (var server = Backend.Start())
             {
@@ -113,6 +113,11 @@ namespace ZenbeVel.Tests
                     Assert.Contains("ZB-1007", html);
                     Assert.DoesNotContain("ZB-1009", html);
                     Assert.True(Ui.Run(() => Ui.Get<System.Collections.Generic.List<CustomModels.PrintModel>>(page, "PRINT_DATA").Any()));
+
+                    Settings.Default.Settings_Printer = "PDF";
+                    int printed = Backend.Printed();
+                    Ui.Click(Ui.Get<Button>(report, "Button_Print"));
+                    Backend.WaitForPrint(printed);
                 }
                 finally
                 {

@@ -28,6 +28,26 @@ namespace ZenbeVel.Tests
         }
 
         [Fact]
+        public void LogoutReturnsToTheLoginWindowAndStopsTheAutoLogin()
+        {
+            using (var server = Backend.Start())
+            {
+                try
+                {
+                    Form_Home home = Backend.LogIn(server);
+                    Ui.Click(Ui.Get<Label>(home, "Label_MenuLogout"));
+                    Ui.OpenForm<Form_Login>();
+                    Assert.Empty(Ui.Run(() => Application.OpenForms.OfType<Form_Home>().ToList()));
+                    Assert.True(Settings.Default.Is_Logout);
+                }
+                finally
+                {
+                    Backend.CloseAll();
+                }
+            }
+        }
+
+        [Fact]
         public void LoginOpensHomeWithTheRightAccountAndShowsTheServersMessageWithAWrongOne()
         {
             using (var server = Backend.Start())

@@ -20,9 +20,11 @@ namespace ZenbeVel.Tests
         }
 
         [Fact]
-        public void ThePendingASAPOrderRingsPopsUpAndIsAcceptedWithMinutes()
+        public void ThePendingASAPOrderRingsPopsUpIsAcceptedWithMinutesAndPrinted()
         {
             DateTime started = DateTime.Now.AddSeconds(-1);
+            Settings.Default.Settings_Printer = "PDF";
+            int printed = Backend.Printed();
             using (var server = Backend.Start())
             {
                 try
@@ -36,6 +38,7 @@ namespace ZenbeVel.Tests
                     Ui.WaitFor(() => Status(server, 1001, "order-accepted/list"));
                     var accepted = Backend.Api(server, "order-accepted/list")["data"].First;
                     Assert.InRange(DateTime.Parse((string)accepted["delivery_time_resturent"]), DateTime.Now.AddMinutes(29), DateTime.Now.AddMinutes(31));
+                    Backend.WaitForPrint(printed);
                     Ui.WaitFor(() => Ui.Get<Label>(page, "Label_ProcessingCount").Text == "3" ? "shown" : null);
                 }
                 finally

@@ -43,7 +43,7 @@ namespace ZenbeVel.Tests
         /// <summary>Starts an action that may open a modal dialog, without waiting for it.</summary>
         public static void Post(Action action) => HOST.BeginInvoke(action);
 
-        public static T WaitFor<T>(Func<T> probe, int seconds = 30) where T : class
+        public static T WaitFor<T>(Func<T> probe, int seconds = 30, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0) where T : class
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (DateTime.Now < end)
@@ -52,7 +52,7 @@ namespace ZenbeVel.Tests
                 if (found != null) return found;
                 Thread.Sleep(100);
             }
-            throw new TimeoutException("Nothing came within " + seconds + " s");
+            throw new TimeoutException("Nothing came within " + seconds + " s (line " + line + ")");
         }
 
         public static T OpenForm<T>(int seconds = 30) where T : Form =>
