@@ -130,5 +130,22 @@ namespace ZenbeVel.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheTimeExtensionStepsByFiveMinutesBetweenTenAndNinety()
+        {
+            var dialog = Ui.Run(() => new Dialog_PrintView_CompleteOrder(null, 1));
+            var value = Ui.Get<Label>(dialog, "Label_ExtensionTimeValue");
+            Func<string, string> press = button =>
+            {
+                Ui.Click(Ui.Get<Button>(dialog, button));
+                return Ui.Run(() => value.Text);
+            };
+            Assert.Equal("10", press("Button_ExtensionMinus"));
+            Assert.Equal("15", press("Button_ExtensionPlus"));
+            for (int i = 0; i < 20; i++) press("Button_ExtensionPlus");
+            Assert.Equal("90", press("Button_ExtensionPlus"));
+            Ui.Run(() => dialog.Dispose());
+        }
     }
 }
