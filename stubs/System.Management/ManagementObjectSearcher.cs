@@ -38,7 +38,7 @@ namespace System.Management
 
         private static string ProcessorId()
         {
-            // x86 reports a "cpuid level"/"flags" pair, ARM an implementer and part; take what the machine has.
+            // The first processor's identity: vendor, family, model and stepping on x86, implementer, variant, part and revision on ARM.
             string[] keys = { "vendor_id", "cpu family", "model", "stepping", "CPU implementer", "CPU variant", "CPU part", "CPU revision" };
             var values = new List<string>();
             foreach (string line in ReadLines("/proc/cpuinfo"))
