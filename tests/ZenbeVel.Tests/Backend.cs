@@ -31,17 +31,23 @@ namespace ZenbeVel.Tests
         /// <summary>Logs in as a user does, through the login form, and returns the home window.</summary>
         public static Form_Home LogIn(ShopServer.Server server, string language = "en")
         {
-            Settings.Default.Is_Logout = true;
             Settings.Default.Language = language;
+            Submit(server, PASSWORD);
+            return Ui.OpenForm<Form_Home>();
+        }
+
+        /// <summary>Types the server's URL, the account and the password into a new login form and clicks Login.</summary>
+        public static void Submit(ShopServer.Server server, string password)
+        {
+            Settings.Default.Is_Logout = true;
             var login = Ui.Run(() => { var form = new Form_Login(); form.Show(); return form; });
             Ui.Run(() =>
             {
                 Ui.Get<TextBox>(login, "TextBox_API").Text = Url(server);
                 Ui.Get<TextBox>(login, "TextBox_Username").Text = EMAIL;
-                Ui.Get<TextBox>(login, "TextBox_Password").Text = PASSWORD;
-                Ui.Get<Button>(login, "Button_Authenticate").PerformClick();
+                Ui.Get<TextBox>(login, "TextBox_Password").Text = password;
             });
-            return Ui.OpenForm<Form_Home>();
+            Ui.Click(Ui.Get<Button>(login, "Button_Authenticate"));
         }
 
         /// <summary>Asks the server as the program does, for what it now holds.</summary>

@@ -8,6 +8,9 @@ namespace ZenbeVel.Tests
     [Collection("UI")]
     public class BuildTests
     {
+        private static Form_Home ShowHome() =>
+            Ui.Run(() => { var form = new Form_Home(new Form_Login(), "Test", "EUR", "€", "after", true); form.Show(); return form; });
+
         [Fact]
         public void MessageBoxTypesShowTheirButtonsAndAnswerOKOnlyFromOK()
         {
@@ -35,7 +38,7 @@ namespace ZenbeVel.Tests
         public void OrderDataTimerEventShowsThePendingCountOnTheHomePage()
         {
             Settings.Default.Login_API_URL = "";
-            var home = Ui.Run(() => { var form = new Form_Home(new Form_Login(), "Test", "EUR", "€", "after", true); form.Show(); return form; });
+            var home = ShowHome();
             try
             {
                 var page = Ui.WaitFor(() => Ui.Get<Panel>(home, "Panel_Contents").Tag as Content_Home);
@@ -52,7 +55,7 @@ namespace ZenbeVel.Tests
         public void PastOrdersFindChecksTheRangeAndThePaymentTypes()
         {
             Settings.Default.Language = "en";
-            var home = Ui.Run(() => { var form = new Form_Home(new Form_Login(), "Test", "EUR", "€", "after", true); form.Show(); return form; });
+            var home = ShowHome();
             try
             {
                 Ui.Run(() => Ui.Get<Button>(home, "Button_MenuPastOrders").PerformClick());

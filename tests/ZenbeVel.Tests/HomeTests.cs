@@ -107,7 +107,7 @@ namespace ZenbeVel.Tests
                     Ui.Click(Ui.Find<Button>(page, "Button_Print"));
                     var report = Ui.OpenForm<Dialog_PrintView_OrderList>();
                     var browser = Ui.Get<WebBrowser>(report, "WebBrowser_PrintView");
-                    Ui.WaitFor(() => Ui.Get<Button>(report, "Button_Print").Visible ? "loaded" : null);
+                    Ui.Shown<Button>(report, "Button_Print");
                     string html = Ui.Run(() => browser.DocumentText);
                     Assert.Contains("ZB-1006", html);
                     Assert.Contains("ZB-1007", html);

@@ -60,14 +60,7 @@ namespace ZenbeVel.Tests
                     Assert.Equal(Backend.EMAIL, Settings.Default.Login_Username);
                     Backend.CloseAll();
 
-                    Settings.Default.Is_Logout = true;
-                    var login = Ui.Run(() => { var form = new Form_Login(); form.Show(); return form; });
-                    Ui.Run(() =>
-                    {
-                        Ui.Get<TextBox>(login, "TextBox_API").Text = Backend.Url(server);
-                        Ui.Get<TextBox>(login, "TextBox_Password").Text = "wrong";
-                    });
-                    Ui.Post(() => Ui.Get<Button>(login, "Button_Authenticate").PerformClick());
+                    Backend.Submit(server, "wrong");
                     Assert.Equal("These credentials do not match our records.\n", Ui.Answer(true));
                     Assert.Empty(Ui.Run(() => Application.OpenForms.OfType<Form_Home>().ToList()));
                     Backend.CloseAll();

@@ -32,7 +32,7 @@ namespace ZenbeVel.Tests
                     Start(server, out Content_Home page);
                     var dialog = Ui.OpenForm<Dialog_PrintView_ASAPOrder>();
                     Assert.True(File.GetLastWriteTime("/tmp/zenbevel-sound.wav") >= started);
-                    var minutes = Ui.WaitFor(() => { var button = Ui.Get<Button>(dialog, "Button_Minutes30"); return button.Visible ? button : null; });
+                    var minutes = Ui.Shown<Button>(dialog, "Button_Minutes30");
                     Ui.Post(() => minutes.PerformClick());
                     Assert.Contains("30", Ui.Answer(true));
                     Ui.WaitFor(() => Status(server, 1001, "order-accepted/list"));
@@ -58,7 +58,7 @@ namespace ZenbeVel.Tests
                     Backend.Api(server, "order/status", "id", "1001", "status", "rejected");
                     Start(server, out Content_Home page);
                     var dialog = Ui.OpenForm<Dialog_PrintView_TimedOrder>();
-                    var accept = Ui.WaitFor(() => { var button = Ui.Get<Button>(dialog, "Button_Accept"); return button.Visible ? button : null; });
+                    var accept = Ui.Shown<Button>(dialog, "Button_Accept");
                     Ui.Post(() => accept.PerformClick());
                     Assert.Equal(Resources.AreYouSureThatYouWantToAcceptThisOrder_English, Ui.Answer(true));
                     Ui.WaitFor(() => Status(server, 1002, "order-accepted/list"));
@@ -79,7 +79,7 @@ namespace ZenbeVel.Tests
                 {
                     Start(server, out Content_Home page);
                     var dialog = Ui.OpenForm<Dialog_PrintView_ASAPOrder>();
-                    var reject = Ui.WaitFor(() => { var button = Ui.Get<Button>(dialog, "Button_Reject"); return button.Visible ? button : null; });
+                    var reject = Ui.Shown<Button>(dialog, "Button_Reject");
                     Ui.Post(() => reject.PerformClick());
                     Assert.Equal(Resources.AreYouSureThatYouWantToRejectThisOrder_English, Ui.Answer(false));
                     Assert.NotNull(Status(server, 1001, "order/list"));
@@ -120,7 +120,7 @@ namespace ZenbeVel.Tests
 
                     Ui.Click(Ui.Find<PictureBox>(page, "Button_View_Item_1005"));
                     dialog = Ui.OpenForm<Dialog_PrintView_CompleteOrder>();
-                    var complete = Ui.WaitFor(() => { var button = Ui.Get<Button>(dialog, "Button_Complete"); return button.Visible ? button : null; });
+                    var complete = Ui.Shown<Button>(dialog, "Button_Complete");
                     Ui.Run(() => complete.PerformClick());
                     Ui.WaitFor(() => Status(server, 1005, "order-completed/list"));
                 }

@@ -77,7 +77,7 @@ namespace ZenbeVel.Tests
 
                     Ui.Click(Ui.Find<PictureBox>(page, "PictureBox_View_1009"));
                     var dialog = Ui.OpenForm<Dialog_PrintView_PastOrders>();
-                    Ui.WaitFor(() => Ui.Get<Button>(dialog, "Button_Print").Visible ? "loaded" : null);
+                    Ui.Shown<Button>(dialog, "Button_Print");
                     Ui.Run(() => dialog.Close());
 
                     Ui.Run(() =>

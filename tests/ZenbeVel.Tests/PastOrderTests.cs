@@ -23,7 +23,7 @@ namespace ZenbeVel.Tests
                     Ui.Click(Ui.Get<Label>(page, "Label_Today"));
                     Ui.Click(Ui.Find<PictureBox>(page, "Button_View_Item_1006"));
                     var dialog = Ui.OpenForm<Dialog_PrintView_PastOrders>();
-                    Ui.WaitFor(() => Ui.Get<Button>(dialog, "Button_Print").Visible ? "loaded" : null);
+                    Ui.Shown<Button>(dialog, "Button_Print");
                     var lines = Ui.Run(() => Ui.Get<List<PrintModel>>(dialog, "PRINT_DATA").Select(line => line.String?.Text ?? string.Join(" ", line.Strings?.Select(cell => cell.Text) ?? new string[0])).ToList());
                     Assert.Contains(lines, line => line.Contains("2x Pizza Funghi"));
                     Assert.Contains(lines, line => line.Contains(21.0.ToString("N2")));

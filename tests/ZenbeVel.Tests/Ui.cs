@@ -66,6 +66,10 @@ namespace ZenbeVel.Tests
         public static void Click(Control control) =>
             Post(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
 
+        /// <summary>A control of a form once the form shows it.</summary>
+        public static T Shown<T>(Form form, string name) where T : Control =>
+            WaitFor(() => { T control = Get<T>(form, name); return control.Visible ? control : null; });
+
         public static T Get<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
