@@ -14,12 +14,17 @@ namespace ZenbeVel.Tests
     {
         private static readonly Control HOST;
 
+        private const int RTLD_NOW = 2, RTLD_GLOBAL = 0x100;
+
+        [System.Runtime.InteropServices.DllImport("libdl.so.2")]
+        private static extern IntPtr dlopen(string path, int flags);
+
         static Ui()
         {
-            // As start.sh does: the HTML engine stand-in and the sound card as a file.
+            // As start.sh does: the HTML engine stand-in, and the sound card's stand-in, loaded
+            // here by its path so that Mono's later load of libasound.so.2 finds it by its name.
             Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
-            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", System.IO.Path.GetFullPath(System.IO.Path.Combine(
-                AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/alsa/asound.conf")));
+            dlopen(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libasound.so.2"), RTLD_NOW | RTLD_GLOBAL);
             var ready = new ManualResetEvent(false);
             Control host = null;
             var thread = new Thread(() =>
