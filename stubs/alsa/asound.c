@@ -15,6 +15,7 @@
 
 enum { STATE_OPEN = 0, STATE_SETUP = 1, STATE_PREPARED = 2, STATE_RUNNING = 3 };
 enum { FORMAT_U8 = 1 };
+enum { BUFFER_TIME = 500000, PERIOD_TIME = BUFFER_TIME / 4 }; /* microseconds: the card's longest buffer, its period */
 
 /* The hardware and software parameter sets. "free" only marks a set unused and a later
  * "malloc" takes it again, so a set that two threads free twice does no harm. */
@@ -80,7 +81,6 @@ static void trace_start(const pcm *d)
         fwrite(header, 1, sizeof header, f);
         put32(f, 24, d->rate);
         put32(f, 28, d->rate * d->channels * sample_bytes(d));
-        put32(f, 40, 0);
         fclose(f);
     }
     pthread_mutex_unlock(&GLOBAL);
@@ -201,7 +201,7 @@ int snd_pcm_hw_params_set_rate_near(pcm *d, params *p, unsigned int *rate, int *
 int snd_pcm_hw_params_get_buffer_time_max(const params *p, unsigned int *time, int *dir)
 {
     (void)p;
-    *time = 500000;
+    *time = BUFFER_TIME;
     if (dir) *dir = 0;
     return 0;
 }
@@ -209,7 +209,7 @@ int snd_pcm_hw_params_get_buffer_time_max(const params *p, unsigned int *time, i
 int snd_pcm_hw_params_set_buffer_time_near(pcm *d, params *p, unsigned int *time, int *dir)
 {
     (void)d;
-    if (*time == 0 || *time > 500000) *time = 500000;
+    if (*time == 0 || *time > BUFFER_TIME) *time = BUFFER_TIME;
     p->buffer_time = *time;
     if (dir) *dir = 0;
     return 0;
@@ -218,7 +218,7 @@ int snd_pcm_hw_params_set_buffer_time_near(pcm *d, params *p, unsigned int *time
 int snd_pcm_hw_params_set_period_time_near(pcm *d, params *p, unsigned int *time, int *dir)
 {
     (void)d;
-    if (*time == 0) *time = 125000;
+    if (*time == 0) *time = PERIOD_TIME;
     p->period_time = *time;
     if (dir) *dir = 0;
     return 0;
@@ -232,7 +232,7 @@ static unsigned int frames_of(const params *p, unsigned int time)
 
 int snd_pcm_hw_params_get_period_size(const params *p, unsigned int *frames, int *dir)
 {
-    *frames = frames_of(p, p->period_time ? p->period_time : 125000);
+    *frames = frames_of(p, p->period_time ? p->period_time : PERIOD_TIME);
     if (dir) *dir = 0;
     return 0;
 }
@@ -246,7 +246,7 @@ int snd_pcm_hw_params_set_buffer_size_near(pcm *d, params *p, unsigned int *fram
 
 int snd_pcm_hw_params_get_buffer_size(const params *p, unsigned int *frames)
 {
-    *frames = frames_of(p, p->buffer_time ? p->buffer_time : 500000);
+    *frames = frames_of(p, p->buffer_time ? p->buffer_time : BUFFER_TIME);
     return 0;
 }
 
