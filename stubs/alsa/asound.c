@@ -36,6 +36,12 @@ typedef struct
 static pthread_mutex_t GLOBAL = PTHREAD_MUTEX_INITIALIZER;
 static params *UNUSED;
 
+/* Mono keeps a device's hardware set in one field that each set-up mallocs into and frees and
+ * clears at its end, so a set-up that overlaps another on the same device may be handed NULL.
+ * It then goes on with the set this thread took last. */
+static __thread params *TAKEN;
+static params *own(params *p) { return p ? p : TAKEN; }
+
 static int params_malloc(params **out)
 {
     pthread_mutex_lock(&GLOBAL);
@@ -133,13 +139,16 @@ int snd_pcm_close(pcm *d)
     return 0;
 }
 
-/* Each write lasts as long as its frames take to play; the device is held meanwhile. */
+/* Each write lasts as long as its frames take to play; the device is held meanwhile. A write of
+ * no frames waits one period: Mono's SoundPlayer, when a thread plays on the device that another
+ * thread has just made and not yet set up, writes no frames again and again until it is stopped,
+ * and would otherwise keep a core busy. */
 int snd_pcm_writei(pcm *d, const void *buffer, int frames)
 {
     pthread_mutex_lock(&d->lock);
     d->state = STATE_RUNNING;
-    trace_append(buffer, (size_t)frames * d->channels * sample_bytes(d));
-    unsigned long long ns = frames * 1000000000ULL / d->rate;
+    if (frames > 0) trace_append(buffer, (size_t)frames * d->channels * sample_bytes(d));
+    unsigned long long ns = frames > 0 ? frames * 1000000000ULL / d->rate : PERIOD_TIME * 1000ULL;
     struct timespec wait = { ns / 1000000000ULL, ns % 1000000000ULL };
     while (nanosleep(&wait, &wait) != 0) { }
     pthread_mutex_unlock(&d->lock);
@@ -174,11 +183,17 @@ int snd_pcm_set_params(pcm *d, int format, int access, unsigned int channels, un
     return 0;
 }
 
-int snd_pcm_hw_params_malloc(params **p) { return params_malloc(p); }
+int snd_pcm_hw_params_malloc(params **p)
+{
+    int result = params_malloc(p);
+    TAKEN = *p;
+    return result;
+}
 void snd_pcm_hw_params_free(params *p) { params_free(p); }
 
 int snd_pcm_hw_params_any(pcm *d, params *p)
 {
+    p = own(p);
     p->format = d->format;
     p->channels = d->channels;
     p->rate = d->rate;
@@ -187,11 +202,12 @@ int snd_pcm_hw_params_any(pcm *d, params *p)
 }
 
 int snd_pcm_hw_params_set_access(pcm *d, params *p, int access) { (void)d; (void)p; (void)access; return 0; }
-int snd_pcm_hw_params_set_format(pcm *d, params *p, int format) { (void)d; p->format = format; return 0; }
-int snd_pcm_hw_params_set_channels(pcm *d, params *p, unsigned int channels) { (void)d; p->channels = channels; return 0; }
+int snd_pcm_hw_params_set_format(pcm *d, params *p, int format) { p = own(p); (void)d; p->format = format; return 0; }
+int snd_pcm_hw_params_set_channels(pcm *d, params *p, unsigned int channels) { p = own(p); (void)d; p->channels = channels; return 0; }
 
 int snd_pcm_hw_params_set_rate_near(pcm *d, params *p, unsigned int *rate, int *dir)
 {
+    p = own(p);
     (void)d;
     p->rate = *rate;
     if (dir) *dir = 0;
@@ -208,6 +224,7 @@ int snd_pcm_hw_params_get_buffer_time_max(const params *p, unsigned int *time, i
 
 int snd_pcm_hw_params_set_buffer_time_near(pcm *d, params *p, unsigned int *time, int *dir)
 {
+    p = own(p);
     (void)d;
     if (*time == 0 || *time > BUFFER_TIME) *time = BUFFER_TIME;
     p->buffer_time = *time;
@@ -217,6 +234,7 @@ int snd_pcm_hw_params_set_buffer_time_near(pcm *d, params *p, unsigned int *time
 
 int snd_pcm_hw_params_set_period_time_near(pcm *d, params *p, unsigned int *time, int *dir)
 {
+    p = own(p);
     (void)d;
     if (*time == 0) *time = PERIOD_TIME;
     p->period_time = *time;
@@ -230,8 +248,9 @@ static unsigned int frames_of(const params *p, unsigned int time)
     return frames > 0 ? frames : 1;
 }
 
-int snd_pcm_hw_params_get_period_size(const params *p, unsigned int *frames, int *dir)
+int snd_pcm_hw_params_get_period_size(params *p, unsigned int *frames, int *dir)
 {
+    p = own(p);
     *frames = frames_of(p, p->period_time ? p->period_time : PERIOD_TIME);
     if (dir) *dir = 0;
     return 0;
@@ -239,13 +258,15 @@ int snd_pcm_hw_params_get_period_size(const params *p, unsigned int *frames, int
 
 int snd_pcm_hw_params_set_buffer_size_near(pcm *d, params *p, unsigned int *frames)
 {
+    p = own(p);
     (void)d;
     if (p->rate > 0) p->buffer_time = (unsigned long long)*frames * 1000000 / p->rate;
     return 0;
 }
 
-int snd_pcm_hw_params_get_buffer_size(const params *p, unsigned int *frames)
+int snd_pcm_hw_params_get_buffer_size(params *p, unsigned int *frames)
 {
+    p = own(p);
     *frames = frames_of(p, p->buffer_time ? p->buffer_time : BUFFER_TIME);
     return 0;
 }
@@ -253,6 +274,7 @@ int snd_pcm_hw_params_get_buffer_size(const params *p, unsigned int *frames)
 /* Takes the parameters; an open device set up again starts anew. */
 int snd_pcm_hw_params(pcm *d, params *p)
 {
+    p = own(p);
     pthread_mutex_lock(&d->lock);
     set_up(d, p->format, p->channels, p->rate);
     pthread_mutex_unlock(&d->lock);
