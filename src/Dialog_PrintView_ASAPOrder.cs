@@ -423,8 +423,6 @@ namespace ZenbeVel
 
 		private void MinutesSelected(int Minutes)
 		{
-			MINUTES = Minutes;
-
 			switch (Settings.Default.Language)
 			{
 				case "en":
@@ -511,6 +509,8 @@ namespace ZenbeVel
 			}
 			else
 			{
+				MINUTES = Minutes;
+
 				if (Settings.Default.Settings_PrintSize == "A4" || Settings.Default.Settings_PrintSize == "A5")
 				{
 					WebBrowser_PrintView.Print();
@@ -752,7 +752,7 @@ namespace ZenbeVel
 
 								if (PRINT_DATA[i].String != null)
 								{
-									if (Margin_Y + PRINT_DATA[i].String.Height > Margin_HEIGHT)
+									if (Margin_Y > Margin_TOP && Margin_Y + PRINT_DATA[i].String.Height > Margin_BOTTOM)
 									{
 										args.HasMorePages = true;
 										break;
@@ -800,13 +800,16 @@ namespace ZenbeVel
 
 												Margin_Y += PRINT_DATA[i].String.Height;
 
-												args.Graphics.DrawString(
-													time.ToString("HH:mm"),
-													new Font("Roboto", 14, FontStyle.Bold),
-													PRINT_DATA[i].String.Brush,
-													new Rectangle(Margin_LEFT, Margin_Y, Margin_WIDTH, 20),
-													PRINT_DATA[i].String.Format
-												);
+												using (Font timeFont = new Font("Roboto", 14, FontStyle.Bold))
+												{
+													args.Graphics.DrawString(
+														time.ToString("HH:mm"),
+														timeFont,
+														PRINT_DATA[i].String.Brush,
+														new Rectangle(Margin_LEFT, Margin_Y, Margin_WIDTH, 20),
+														PRINT_DATA[i].String.Format
+													);
+												}
 
 												Margin_Y += 20;
 											}
@@ -836,7 +839,7 @@ namespace ZenbeVel
 										}
 									}
 
-									if (Margin_Y + stringsHeight > Margin_HEIGHT)
+									if (Margin_Y > Margin_TOP && Margin_Y + stringsHeight > Margin_BOTTOM)
 									{
 										args.HasMorePages = true;
 										break;
@@ -862,7 +865,7 @@ namespace ZenbeVel
 								}
 								else if (PRINT_DATA[i].Line != null)
 								{
-									if (Margin_Y + PRINT_DATA[i].Line.Height > Margin_HEIGHT)
+									if (Margin_Y > Margin_TOP && Margin_Y + PRINT_DATA[i].Line.Height > Margin_BOTTOM)
                                     {
 										args.HasMorePages = true;
 										break;
@@ -885,7 +888,7 @@ namespace ZenbeVel
 										qrCodeWidth = Convert.ToInt32(Margin_WIDTH * 0.4);
 									}
 
-									if ((Margin_Y + qrCodeWidth) > Margin_HEIGHT)
+									if (Margin_Y > Margin_TOP && (Margin_Y + qrCodeWidth) > Margin_BOTTOM)
 									{
 										args.HasMorePages = true;
 										break;
@@ -1051,6 +1054,7 @@ namespace ZenbeVel
 					}
 					catch (Exception ex)
 					{
+						Row = SECONDARY_PRINT_DATA.Count;
 						switch (Settings.Default.Language)
 						{
 							case "en":
@@ -1102,6 +1106,7 @@ namespace ZenbeVel
 				};
 
 				printDocument.Print();
+				printDocument.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -1250,8 +1255,9 @@ namespace ZenbeVel
 				byte[] byteBuffer = Convert.FromBase64String(Value);
 				Image image;
 				using (MemoryStream memoryStream = new MemoryStream(byteBuffer))
+				using (Image streamImage = Image.FromStream(memoryStream))
 				{
-					image = Image.FromStream(memoryStream);
+					image = new Bitmap(streamImage);
 				}
 				return image;
 			}
@@ -2453,7 +2459,7 @@ namespace ZenbeVel
 			this.TableLayoutPanel_Main.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
 			this.TableLayoutPanel_Main.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
 			this.TableLayoutPanel_Main.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-			this.TableLayoutPanel_Main.Controls.Add(this.WebBrowser_PrintView, 0, 0);
+			this.TableLayoutPanel_Main.Controls.Add(this.WebBrowser_PrintView, 0, 1);
 			this.TableLayoutPanel_Main.Controls.Add(this.Panel_Header, 0, 0);
 			this.TableLayoutPanel_Main.Controls.Add(this.TableLayoutPanel_TimeButtons, 0, 2);
 			this.TableLayoutPanel_Main.Controls.Add(this.Button_Reject, 0, 3);

@@ -596,7 +596,7 @@ namespace ZenbeVel
                                 row = i;
                                 if (PRINT_DATA[i].String != null)
                                 {
-                                    if ((topHeight + PRINT_DATA[i].String.Height) > availableHeight)
+                                    if (topHeight > height && (topHeight + PRINT_DATA[i].String.Height) > maxHeight)
                                     {
                                         args.HasMorePages = true;
                                         break;
@@ -616,7 +616,7 @@ namespace ZenbeVel
                                             widthHeight = stringModel.Height;
                                     }
 
-                                    if ((topHeight + widthHeight) > availableHeight)
+                                    if (topHeight > height && (topHeight + widthHeight) > maxHeight)
                                     {
                                         args.HasMorePages = true;
                                         break;
@@ -637,7 +637,7 @@ namespace ZenbeVel
                                 }
                                 else if (PRINT_DATA[i].Line != null)
                                 {
-                                    if ((topHeight + PRINT_DATA[i].Line.Height) > availableHeight)
+                                    if (topHeight > height && (topHeight + PRINT_DATA[i].Line.Height) > maxHeight)
                                     {
                                         args.HasMorePages = true;
                                         break;
@@ -656,7 +656,7 @@ namespace ZenbeVel
                                         qrSize = Convert.ToInt32(availableWidth * 0.4);
                                     }
 
-                                    if ((topHeight + qrSize) > availableHeight)
+                                    if (topHeight > height && (topHeight + qrSize) > maxHeight)
                                     {
                                         args.HasMorePages = true;
                                         break;
@@ -801,6 +801,7 @@ namespace ZenbeVel
                     }
                     catch (Exception ex)
                     {
+                        Row = SECONDARY_PRINT_DATA.Count;
                         switch (Properties.Settings.Default.Language)
                         {
                             case "en":
@@ -849,6 +850,7 @@ namespace ZenbeVel
                 };
 
                 printDocument.Print();
+                printDocument.Dispose();
             }
             catch (Exception ex)
             {
@@ -1001,8 +1003,9 @@ namespace ZenbeVel
                 byte[] bytes = Convert.FromBase64String(Value);
                 Image image;
                 using (MemoryStream ms = new MemoryStream(bytes))
+                using (Image streamImage = Image.FromStream(ms))
                 {
-                    image = Image.FromStream(ms);
+                    image = new Bitmap(streamImage);
                 }
 
                 return image;

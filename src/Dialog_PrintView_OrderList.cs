@@ -226,7 +226,7 @@ namespace ZenbeVel
                                 if (PRINT_DATA[i].String != null)
                                 {
                                     //PrintDrawString...
-                                    if (heightCalculatedSoFar + PRINT_DATA[i].String.Height > printableAreaHeight)
+                                    if (heightCalculatedSoFar > printableAreaTop && heightCalculatedSoFar + PRINT_DATA[i].String.Height > printableAreaBottom)
                                     {
                                         // HasMorePages is only set when an item does not fit. When
                                         // the loop runs out of items it stays false and the job
@@ -260,7 +260,7 @@ namespace ZenbeVel
                                         }
                                     }
 
-                                    if (heightCalculatedSoFar + maximumStringHeight > printableAreaHeight)
+                                    if (heightCalculatedSoFar > printableAreaTop && heightCalculatedSoFar + maximumStringHeight > printableAreaBottom)
                                     {
                                         args.HasMorePages = true;
                                         break;
@@ -290,7 +290,7 @@ namespace ZenbeVel
                                 else if (PRINT_DATA[i].Line != null)
                                 {
                                     //PrintDrawLine...
-                                    if (heightCalculatedSoFar + PRINT_DATA[i].Line.Height > printableAreaHeight)
+                                    if (heightCalculatedSoFar > printableAreaTop && heightCalculatedSoFar + PRINT_DATA[i].Line.Height > printableAreaBottom)
                                     {
                                         args.HasMorePages = true;
                                         break;
@@ -318,7 +318,7 @@ namespace ZenbeVel
                                         heightOfQRCode = Convert.ToInt32(printableAreaWidth * 0.4);
                                     }
 
-                                    if (heightCalculatedSoFar + heightOfQRCode > printableAreaHeight)
+                                    if (heightCalculatedSoFar > printableAreaTop && heightCalculatedSoFar + heightOfQRCode > printableAreaBottom)
                                     {
                                         args.HasMorePages = true;
                                         break;

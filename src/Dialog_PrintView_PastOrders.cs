@@ -369,7 +369,7 @@ namespace ZenbeVel
                                 ROW = ROW_INDEX;
                                 if (PRINT_DATA[ROW_INDEX].String != null)
                                 {
-                                    if ((CURRENT_Y + PRINT_DATA[ROW_INDEX].String.Height) > HEIGHT)
+                                    if (CURRENT_Y > Y && (CURRENT_Y + PRINT_DATA[ROW_INDEX].String.Height) > MAX_Y)
                                     {
                                         args.HasMorePages = true;
                                         break;
@@ -390,7 +390,7 @@ namespace ZenbeVel
                                             MAX_HEIGHT = DRAW_STRINGS.Height;
                                         }
                                     }
-                                    if ((CURRENT_Y + MAX_HEIGHT) > HEIGHT)
+                                    if (CURRENT_Y > Y && (CURRENT_Y + MAX_HEIGHT) > MAX_Y)
                                     {
                                         args.HasMorePages = true;
                                         break;
@@ -409,7 +409,7 @@ namespace ZenbeVel
                                 }
                                 else if (PRINT_DATA[ROW_INDEX].Line != null)
                                 {
-                                    if ((CURRENT_Y + PRINT_DATA[ROW_INDEX].Line.Height) > HEIGHT)
+                                    if (CURRENT_Y > Y && (CURRENT_Y + PRINT_DATA[ROW_INDEX].Line.Height) > MAX_Y)
                                     {
                                         args.HasMorePages = true;
                                         break;
@@ -429,7 +429,7 @@ namespace ZenbeVel
                                         QR_WIDTH = Convert.ToInt32(WIDTH * .4);
                                     }
                                     QR_HEIGHT = QR_WIDTH;
-                                    if ((CURRENT_Y + QR_HEIGHT) > HEIGHT)
+                                    if (CURRENT_Y > Y && (CURRENT_Y + QR_HEIGHT) > MAX_Y)
                                     {
                                         args.HasMorePages = true;
                                         break;
@@ -570,6 +570,7 @@ namespace ZenbeVel
                     }
                     catch (Exception ex)
                     {
+                        Row = SECONDARY_PRINT_DATA.Count;
                         switch (Settings.Default.Language)
                         {
                             case "en":
@@ -616,6 +617,7 @@ namespace ZenbeVel
                     }
                 });
                 DOCUMENT.Print();
+                DOCUMENT.Dispose();
             }
             catch (Exception ex)
             {
@@ -837,8 +839,9 @@ namespace ZenbeVel
                 var CONVERT_DATA = Convert.FromBase64String(Value);
                 Image CONVERT_IMAGE;
                 using (var MS = new MemoryStream(CONVERT_DATA))
+                using (var STREAM_IMAGE = Image.FromStream(MS))
                 {
-                    CONVERT_IMAGE = Image.FromStream(MS);
+                    CONVERT_IMAGE = new Bitmap(STREAM_IMAGE);
                 }
                 return CONVERT_IMAGE;
             }

@@ -49,7 +49,7 @@ namespace ZenbeVel
             this.TableLayoutPanel_Main.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33F));
             this.TableLayoutPanel_Main.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33F));
             this.TableLayoutPanel_Main.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.TableLayoutPanel_Main.Controls.Add(this.WebBrowser_PrintView, 0, 0);
+            this.TableLayoutPanel_Main.Controls.Add(this.WebBrowser_PrintView, 0, 1);
             this.TableLayoutPanel_Main.Controls.Add(this.Button_Print, 2, 2);
             this.TableLayoutPanel_Main.Controls.Add(this.Button_Reject, 1, 2);
             this.TableLayoutPanel_Main.Controls.Add(this.Button_Accept, 0, 2);

@@ -641,7 +641,7 @@ namespace ZenbeVel
 
                                 if (PRINT_DATA[i].String != null)
                                 {
-                                    if (currentTop + PRINT_DATA[i].String.Height > pageHeight)
+                                    if (currentTop > pageTop && currentTop + PRINT_DATA[i].String.Height > pageTop + pageHeight)
                                     {
                                         args.HasMorePages = true;
                                         break; // Move to the next page if item doesn't fit
@@ -663,7 +663,7 @@ namespace ZenbeVel
                                         }
                                     }
 
-                                    if (currentTop + largestStringHeight > pageHeight)
+                                    if (currentTop > pageTop && currentTop + largestStringHeight > pageTop + pageHeight)
                                     {
                                         args.HasMorePages = true;
                                         break; // Move to the next page if item doesn't fit
@@ -684,7 +684,7 @@ namespace ZenbeVel
                                 }
                                 else if (PRINT_DATA[i].Line != null)
                                 {
-                                    if (currentTop + PRINT_DATA[i].Line.Height > pageHeight)
+                                    if (currentTop > pageTop && currentTop + PRINT_DATA[i].Line.Height > pageTop + pageHeight)
                                     {
                                         args.HasMorePages = true;
                                         break; // Move to the next page if item doesn't fit
@@ -702,7 +702,7 @@ namespace ZenbeVel
                                         size = Convert.ToInt32(pageWidth * 0.4);
                                     }
 
-                                    if (currentTop + size > pageHeight)
+                                    if (currentTop > pageTop && currentTop + size > pageTop + pageHeight)
                                     {
                                         args.HasMorePages = true;
                                         break; // Move to the next page if item doesn't fit
@@ -861,6 +861,7 @@ namespace ZenbeVel
                     }
                     catch (Exception ex)
                     {
+                        Row = SECONDARY_PRINT_DATA.Count;
                         switch (Properties.Settings.Default.Language)
                         {
                             case "en":
@@ -911,6 +912,7 @@ namespace ZenbeVel
                 });
 
                 printDocument.Print();
+                printDocument.Dispose();
             }
             catch (Exception ex)
             {
@@ -1083,8 +1085,9 @@ namespace ZenbeVel
                 byte[] imageData = Convert.FromBase64String(Value);
 
                 using (MemoryStream ms = new MemoryStream(imageData))
+                using (Image streamImage = Image.FromStream(ms))
                 {
-                    return Image.FromStream(ms);
+                    return new Bitmap(streamImage);
                 }
             }
             catch (Exception)

@@ -33,6 +33,10 @@ namespace ZenbeVel.Tests
                     var dialog = Ui.OpenForm<Dialog_PrintView_ASAPOrder>();
                     Assert.True(File.GetLastWriteTime("/tmp/zenbevel-sound.wav") >= started);
                     var minutes = Ui.Shown<Button>(dialog, "Button_Minutes30");
+                    Assert.True(Ui.Run(() => Ui.Get<WebBrowser>(dialog, "WebBrowser_PrintView").Top >= Ui.Get<Panel>(dialog, "Panel_Header").Bottom));
+                    Ui.Post(() => minutes.PerformClick());
+                    Ui.Answer(false);
+                    Assert.Null(Ui.Run(() => Ui.Get<int?>(dialog, "MINUTES")));
                     Ui.Post(() => minutes.PerformClick());
                     Assert.Contains("30", Ui.Answer(true));
                     Ui.WaitFor(() => Status(server, 1001, "order-accepted/list"));
@@ -59,6 +63,7 @@ namespace ZenbeVel.Tests
                     Start(server, out Content_Home page);
                     var dialog = Ui.OpenForm<Dialog_PrintView_TimedOrder>();
                     var accept = Ui.Shown<Button>(dialog, "Button_Accept");
+                    Assert.True(Ui.Run(() => Ui.Get<WebBrowser>(dialog, "WebBrowser_PrintView").Top >= Ui.Get<Panel>(dialog, "Panel_Header").Bottom));
                     Ui.Post(() => accept.PerformClick());
                     Assert.Equal(Resources.AreYouSureThatYouWantToAcceptThisOrder_English, Ui.Answer(true));
                     Ui.WaitFor(() => Status(server, 1002, "order-accepted/list"));
