@@ -102,6 +102,10 @@ namespace ZenbeVel
             // This highlights the Home entry in the owner's menu each time the page is created.
             MenuButtonsBackgroundColor();
 
+            // Every refresh clears Panel_Content before adding the new table; what it removes is
+            // disposed, so the old rows' handles don't pile up.
+            Panel_Content.ControlRemoved += (sender, e) => e.Control.Dispose();
+
             // Processing is the tab shown first; ChangeTab in Content_Home_Load applies it.
             OPTION = 2;
 

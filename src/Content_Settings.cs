@@ -95,7 +95,7 @@ namespace ZenbeVel
                     ThrowOnAnyError = false,
                     MaxTimeout = -1,
                 };
-                var client = new RestClient(options);
+                using var client = new RestClient(options);
                 var request = new RestRequest();
                 request.AddParameter("email", Properties.Settings.Default.Login_Username, ParameterType.QueryString);
                 request.AddParameter("password", Properties.Settings.Default.Login_Password, ParameterType.QueryString);
@@ -107,7 +107,14 @@ namespace ZenbeVel
                 {
                     if (!string.IsNullOrWhiteSpace(Printer))
                     {
-                        Properties.Settings.Default.Settings_Printer = Printer;
+                        if (Printer == Properties.Resources.None_English || Printer == Properties.Resources.None_German)
+                        {
+                            Properties.Settings.Default.Settings_Printer = "";
+                        }
+                        else
+                        {
+                            Properties.Settings.Default.Settings_Printer = Printer;
+                        }
                     }
                     if (!string.IsNullOrWhiteSpace(SecondaryPrinter))
                     {

@@ -215,7 +215,7 @@ namespace ZenbeVel
                     {
                         // LParam packs screen x in the low word and y in the high word, and the
                         // Point(int) constructor splits them the same way.
-                        Point ClientPoint = new Point(m.LParam.ToInt32());
+                        Point ClientPoint = new Point(unchecked((int)m.LParam.ToInt64()));
                         Point cs = PointToClient(ClientPoint);
                         if (cs.Y <= 10)
                         {
@@ -842,7 +842,7 @@ namespace ZenbeVel
                     ThrowOnAnyError = false,
                     MaxTimeout = -1,
                 };
-                var client = new RestClient(options);
+                using var client = new RestClient(options);
                 var request = new RestRequest
                 {
                     AlwaysMultipartFormData = true,
@@ -954,7 +954,7 @@ namespace ZenbeVel
                     ThrowOnAnyError = false,
                     MaxTimeout = -1,
                 };
-                var client = new RestClient(options);
+                using var client = new RestClient(options);
                 var request = new RestRequest
                 {
                     AlwaysMultipartFormData = true,
@@ -1008,7 +1008,7 @@ namespace ZenbeVel
                     ThrowOnAnyError = false,
                     MaxTimeout = -1,
                 };
-                var client = new RestClient(options);
+                using var client = new RestClient(options);
                 var request = new RestRequest
                 {
                     AlwaysMultipartFormData = true,
@@ -1066,7 +1066,7 @@ namespace ZenbeVel
                     ThrowOnAnyError = false,
                     MaxTimeout = -1,
                 };
-                var client = new RestClient(options);
+                using var client = new RestClient(options);
                 var request = new RestRequest
                 {
                     AlwaysMultipartFormData = true,
@@ -1112,8 +1112,8 @@ namespace ZenbeVel
         }
 
         /// <summary>
-        /// With several processors or boards, the last one enumerated wins, and "NON" stays where
-        /// WMI returns none. The ID is the two values joined without a separator.
+        /// With several processors or boards, the last one with a value wins, and "NON" stays where
+        /// WMI returns none or only null values. The ID is the two values joined without a separator.
         /// </summary>
         private string GetDeviceID()
         {
@@ -1122,11 +1122,11 @@ namespace ZenbeVel
 
             // ProcessorId
             ManagementObjectSearcher procId = new ManagementObjectSearcher("Select * From Win32_processor");
-            foreach (ManagementObject mo in procId.Get()) CPUID = mo["ProcessorID"].ToString();
+            foreach (ManagementObject mo in procId.Get()) CPUID = mo["ProcessorID"]?.ToString() ?? CPUID;
 
             // MotherboardId
             ManagementObjectSearcher MotherboardSearcher = new ManagementObjectSearcher("Select * From Win32_BaseBoard");
-            foreach (ManagementObject mo in MotherboardSearcher.Get()) MotherBoardID = mo["SerialNumber"].ToString();
+            foreach (ManagementObject mo in MotherboardSearcher.Get()) MotherBoardID = mo["SerialNumber"]?.ToString() ?? MotherBoardID;
 
             return CPUID + MotherBoardID;
         }

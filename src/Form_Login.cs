@@ -35,7 +35,7 @@ namespace ZenbeVel
                 {
                     if ((int)m.Result == 0x1)	// Result is HT_CLIENT i.e. Client Area
                     {
-                        Point screenPoint = new Point(m.LParam.ToInt32());
+                        Point screenPoint = new Point(unchecked((int)m.LParam.ToInt64()));
                         Point clientPoint = this.PointToClient(screenPoint);
                         if (clientPoint.Y <= 10)	// If the pointer is at the top of the form within the resize region i.e. it is within the boundaries of our resize region
                         {
@@ -563,13 +563,13 @@ namespace ZenbeVel
             ManagementObjectSearcher searcher1 = new ManagementObjectSearcher("Select * From Win32_processor");
             foreach (ManagementObject mo in searcher1.Get())
             {
-                cpuSerialKey = mo["ProcessorID"].ToString();
+                cpuSerialKey = mo["ProcessorID"]?.ToString() ?? cpuSerialKey;
             }
 
             ManagementObjectSearcher searcher2 = new ManagementObjectSearcher("Select * From Win32_BaseBoard");
             foreach (ManagementObject mo in searcher2.Get())
             {
-                motherboardSerialKey = mo["SerialNumber"].ToString();
+                motherboardSerialKey = mo["SerialNumber"]?.ToString() ?? motherboardSerialKey;
             }
 
             return (cpuSerialKey + motherboardSerialKey);
@@ -597,7 +597,7 @@ namespace ZenbeVel
                     ThrowOnAnyError = false,
                     MaxTimeout = -1
                 };
-                RestClient client = new RestClient(options);
+                using RestClient client = new RestClient(options);
                 RestRequest request = new RestRequest
                 {
                     AlwaysMultipartFormData = true

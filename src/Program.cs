@@ -27,10 +27,17 @@ namespace ZenbeVel
             foreach (var anterior in Process.GetProcessesByName(atual.ProcessName))
             {
                 // A copy of the same executable counts only if it has the same name and the same
-                // file path; the Id check keeps the current process from matching itself.
-                if (anterior.Id != atual.Id && anterior.MainModule.FileName == atual.MainModule.FileName)
+                // file path; the Id check keeps the current process from matching itself. A process
+                // whose modules this one may not read (another user's, or elevated) is passed over.
+                try
                 {
-                    return anterior;
+                    if (anterior.Id != atual.Id && anterior.MainModule.FileName == atual.MainModule.FileName)
+                    {
+                        return anterior;
+                    }
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
                 }
             }
             return null;

@@ -53,11 +53,18 @@ namespace ZenbeVel.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string Login_Password {
+            // Kept in the user settings file encrypted for this Windows user (DPAPI); a value saved
+            // in plain text before that is read as it stands.
             get {
-                return ((string)(this["Login_Password"]));
+                try {
+                    return global::System.Text.Encoding.UTF8.GetString(global::System.Security.Cryptography.ProtectedData.Unprotect(global::System.Convert.FromBase64String((string)(this["Login_Password"])), null, global::System.Security.Cryptography.DataProtectionScope.CurrentUser));
+                }
+                catch (global::System.Exception) {
+                    return ((string)(this["Login_Password"]));
+                }
             }
             set {
-                this["Login_Password"] = value;
+                this["Login_Password"] = global::System.Convert.ToBase64String(global::System.Security.Cryptography.ProtectedData.Protect(global::System.Text.Encoding.UTF8.GetBytes(value), null, global::System.Security.Cryptography.DataProtectionScope.CurrentUser));
             }
         }
         

@@ -72,7 +72,9 @@ namespace ZenbeVel.Tests
                     Ui.Run(() => Ui.Get<Button>(popup, "Button_Close").PerformClick());
                     Ui.WaitFor(() => Ui.Get<Label>(page, "Label_ProcessingCount").Text == "2" && Ui.Get<Label>(page, "Label_PendingCount").Text == "3" ? "counted" : null);
 
-                    Assert.Equal(Color.LavenderBlush, Text(Ui.Find<Label>(page, "Label_Date_Item_1005"), label => label.BackColor));
+                    var late = Ui.Find<Label>(page, "Label_Date_Item_1005");
+                    Assert.Equal(Color.LavenderBlush, Text(late, label => label.BackColor));
+                    Ui.WaitFor(() => late.IsDisposed ? "replaced" : null, 15);
                     Assert.Equal(Color.Honeydew, Text(Ui.Find<Label>(page, "Label_Date_Item_1004"), label => label.BackColor));
                     Assert.Equal(20.0.ToString("N2") + " €", Text(Ui.Find<Label>(page, "Label_GrossTotal_Value"), label => label.Text));
 

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -58,6 +60,8 @@ namespace ZenbeVel.Tests
                     Assert.Equal("Pizzeria Roma", Ui.Run(() => Ui.Get<Label>(home, "Label_RestaurantName").Text));
                     Assert.Equal(Backend.Url(server), Settings.Default.Login_API_URL);
                     Assert.Equal(Backend.EMAIL, Settings.Default.Login_Username);
+                    var saved = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)).GetFiles("user.config", SearchOption.AllDirectories).OrderBy(file => file.LastWriteTime).Last();
+                    Assert.DoesNotContain(Backend.PASSWORD, File.ReadAllText(saved.FullName));
                     Backend.CloseAll();
 
                     Backend.Submit(server, "wrong");

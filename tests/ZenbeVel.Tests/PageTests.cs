@@ -46,6 +46,11 @@ namespace ZenbeVel.Tests
                     Assert.Equal(55, Settings.Default.Settings_Threshold);
                     Assert.Equal("PDF", Settings.Default.Settings_Printer);
                     Assert.Equal(5, Settings.Default.Settings_Sound);
+
+                    Ui.Run(() => Ui.Get<ComboBox>(page, "ComboBox_Printer").SelectedIndex = 0);
+                    Ui.Click(Ui.Get<Button>(page, "Button_Save"));
+                    Ui.Answer(true);
+                    Assert.Equal("", Settings.Default.Settings_Printer);
                 }
                 finally
                 {
