@@ -742,7 +742,6 @@ namespace ZenbeVel
 							int Margin_BOTTOM = Margin.Bottom;
 
 							int Margin_WIDTH = Margin_RIGHT - Margin_LEFT;
-							int Margin_HEIGHT = Margin_BOTTOM - Margin_TOP;
 
 							int Margin_Y = Margin_TOP;
 

@@ -588,7 +588,6 @@ namespace ZenbeVel
                             var maxHeight = args.MarginBounds.Bottom;
 
                             var availableWidth = maxWidth - totalWidth;
-                            var availableHeight = maxHeight - height;
                             var topHeight = height;
 
                             for (int i = row; i < PRINT_DATA.Count; i++)

@@ -212,7 +212,6 @@ namespace ZenbeVel
                             int printableAreaTop = bounds.Top;
                             int printableAreaBottom = bounds.Bottom;
                             int printableAreaWidth = printableAreaRight - printableAreaLeft;
-                            int printableAreaHeight = printableAreaBottom - printableAreaTop;
                             // Vertical position starts at the top margin and grows by each item's
                             // height, so items stack without gaps.
                             int heightCalculatedSoFar = printableAreaTop;

@@ -362,7 +362,6 @@ namespace ZenbeVel
                             var MAX_X = args.MarginBounds.Right;
                             var MAX_Y = args.MarginBounds.Bottom;
                             var WIDTH = MAX_X - X;
-                            var HEIGHT = MAX_Y - Y;
                             var CURRENT_Y = Y;
                             for (int ROW_INDEX = ROW; ROW_INDEX < PRINT_DATA.Count; ROW_INDEX++)
                             {
