@@ -147,12 +147,12 @@ namespace ZenbeVel
                         case "en":
                             using (Dialog_MessageBox MESSAGE_BOX = new Dialog_MessageBox(Properties.Resources.SettingsUpdate_English, (string)jsonResponse["msg"], Properties.Resources.OK_English, Properties.Resources.Cancel_English, 1))
                             {
-                                DialogResult result3 = MESSAGE_BOX.ShowDialog();
-                                if (result3 == DialogResult.OK)
+                                DialogResult dialogResult = MESSAGE_BOX.ShowDialog();
+                                if (dialogResult == DialogResult.OK)
                                 {
                                     MESSAGE_BOX.Close();
                                 }
-                                else if (result3 == DialogResult.Cancel)
+                                else if (dialogResult == DialogResult.Cancel)
                                 {
                                     MESSAGE_BOX.Close();
                                 }
@@ -161,12 +161,12 @@ namespace ZenbeVel
                         case "de":
                             using (Dialog_MessageBox MESSAGE_BOX = new Dialog_MessageBox(Properties.Resources.SettingsUpdate_German, (string)jsonResponse["msg"], Properties.Resources.OK_German, Properties.Resources.Cancel_German, 1))
                             {
-                                DialogResult result3 = MESSAGE_BOX.ShowDialog();
-                                if (result3 == DialogResult.OK)
+                                DialogResult dialogResult = MESSAGE_BOX.ShowDialog();
+                                if (dialogResult == DialogResult.OK)
                                 {
                                     MESSAGE_BOX.Close();
                                 }
-                                else if (result3 == DialogResult.Cancel)
+                                else if (dialogResult == DialogResult.Cancel)
                                 {
                                     MESSAGE_BOX.Close();
                                 }
@@ -181,12 +181,12 @@ namespace ZenbeVel
                         case "en":
                             using (Dialog_MessageBox MESSAGE_BOX = new Dialog_MessageBox(Properties.Resources.SettingsUpdate_English, (string)jsonResponse["msg"], Properties.Resources.OK_English, Properties.Resources.Cancel_English, 2))
                             {
-                                DialogResult result3 = MESSAGE_BOX.ShowDialog();
-                                if (result3 == DialogResult.OK)
+                                DialogResult dialogResult = MESSAGE_BOX.ShowDialog();
+                                if (dialogResult == DialogResult.OK)
                                 {
                                     MESSAGE_BOX.Close();
                                 }
-                                else if (result3 == DialogResult.Cancel)
+                                else if (dialogResult == DialogResult.Cancel)
                                 {
                                     MESSAGE_BOX.Close();
                                 }
@@ -195,12 +195,12 @@ namespace ZenbeVel
                         case "de":
                             using (Dialog_MessageBox MESSAGE_BOX = new Dialog_MessageBox(Properties.Resources.SettingsUpdate_German, (string)jsonResponse["msg"], Properties.Resources.OK_German, Properties.Resources.Cancel_German, 2))
                             {
-                                DialogResult result3 = MESSAGE_BOX.ShowDialog();
-                                if (result3 == DialogResult.OK)
+                                DialogResult dialogResult = MESSAGE_BOX.ShowDialog();
+                                if (dialogResult == DialogResult.OK)
                                 {
                                     MESSAGE_BOX.Close();
                                 }
-                                else if (result3 == DialogResult.Cancel)
+                                else if (dialogResult == DialogResult.Cancel)
                                 {
                                     MESSAGE_BOX.Close();
                                 }
@@ -216,12 +216,12 @@ namespace ZenbeVel
                     case "en":
                         using (Dialog_MessageBox MESSAGE_BOX = new Dialog_MessageBox(Properties.Resources.SettingsUpdate_English, ex.Message, Properties.Resources.OK_English, Properties.Resources.Cancel_English, 2))
                         {
-                            DialogResult result3 = MESSAGE_BOX.ShowDialog();
-                            if (result3 == DialogResult.OK)
+                            DialogResult dialogResult = MESSAGE_BOX.ShowDialog();
+                            if (dialogResult == DialogResult.OK)
                             {
                                 MESSAGE_BOX.Close();
                             }
-                            else if (result3 == DialogResult.Cancel)
+                            else if (dialogResult == DialogResult.Cancel)
                             {
                                 MESSAGE_BOX.Close();
                             }
@@ -230,12 +230,12 @@ namespace ZenbeVel
                     case "de":
                         using (Dialog_MessageBox MESSAGE_BOX = new Dialog_MessageBox(Properties.Resources.SettingsUpdate_German, ex.Message, Properties.Resources.OK_German, Properties.Resources.Cancel_German, 2))
                         {
-                            DialogResult result3 = MESSAGE_BOX.ShowDialog();
-                            if (result3 == DialogResult.OK)
+                            DialogResult dialogResult = MESSAGE_BOX.ShowDialog();
+                            if (dialogResult == DialogResult.OK)
                             {
                                 MESSAGE_BOX.Close();
                             }
-                            else if (result3 == DialogResult.Cancel)
+                            else if (dialogResult == DialogResult.Cancel)
                             {
                                 MESSAGE_BOX.Close();
                             }
