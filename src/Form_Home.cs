@@ -215,15 +215,15 @@ namespace ZenbeVel
                     {
                         // LParam packs screen x in the low word and y in the high word, and the
                         // Point(int) constructor splits them the same way.
-                        Point ClientPoint = new Point(unchecked((int)m.LParam.ToInt64()));
-                        Point cs = PointToClient(ClientPoint);
-                        if (cs.Y <= 10)
+                        Point screenPoint = new Point(unchecked((int)m.LParam.ToInt64()));
+                        Point clientPoint = PointToClient(screenPoint);
+                        if (clientPoint.Y <= 10)
                         {
-                            if (cs.X <= 10)
+                            if (clientPoint.X <= 10)
                             {
                                 m.Result = (IntPtr)13;
                             }
-                            else if (cs.X < (Size.Width - 10))
+                            else if (clientPoint.X < (Size.Width - 10))
                             {
                                 m.Result = (IntPtr)12;
                             }
@@ -232,22 +232,22 @@ namespace ZenbeVel
                                 m.Result = (IntPtr)14;
                             }
                         }
-                        else if (cs.Y <= Size.Height - 10)
+                        else if (clientPoint.Y <= Size.Height - 10)
                         {
-                            if (cs.X <= 10)
+                            if (clientPoint.X <= 10)
                             {
                                 m.Result = (IntPtr)10;
                             }
-                            else if (cs.X > (this.Width - 10))
+                            else if (clientPoint.X > (this.Width - 10))
                             {
                                 m.Result = (IntPtr)11;
                             }
                         }
-                        else if (cs.X <= 10)
+                        else if (clientPoint.X <= 10)
                         {
                             m.Result = (IntPtr)16;
                         }
-                        else if (cs.X < (Size.Width - 10))
+                        else if (clientPoint.X < (Size.Width - 10))
                         {
                             m.Result = (IntPtr)15;
                         }
@@ -1121,8 +1121,8 @@ namespace ZenbeVel
             string MotherBoardID = "NON";
 
             // ProcessorId
-            ManagementObjectSearcher procId = new ManagementObjectSearcher("Select * From Win32_processor");
-            foreach (ManagementObject mo in procId.Get()) CPUID = mo["ProcessorID"]?.ToString() ?? CPUID;
+            ManagementObjectSearcher ProcessorSearcher = new ManagementObjectSearcher("Select * From Win32_processor");
+            foreach (ManagementObject mo in ProcessorSearcher.Get()) CPUID = mo["ProcessorID"]?.ToString() ?? CPUID;
 
             // MotherboardId
             ManagementObjectSearcher MotherboardSearcher = new ManagementObjectSearcher("Select * From Win32_BaseBoard");
