@@ -475,7 +475,7 @@ namespace ZenbeVel
                     Panel_Content.Controls.Add(new Label()
                     {
                         Name = "Label_NoOrdersMessage",
-                        Text = noOrdersMessage + "",
+                        Text = noOrdersMessage,
                         Padding = new Padding(0, 36, 0, 0),
                         TextAlign = ContentAlignment.TopCenter,
                         Font = new Font("Roboto", 15F, FontStyle.Bold),
@@ -493,7 +493,7 @@ namespace ZenbeVel
                     Panel_Content.Controls.Add(new Label()
                     {
                         Name = "Label_NoOrdersMessage",
-                        Text = noOrdersMessage + "",
+                        Text = noOrdersMessage,
                         Padding = new Padding(0, 36, 0, 0),
                         TextAlign = ContentAlignment.TopCenter,
                         Font = new Font("Roboto", 15F, FontStyle.Bold),
@@ -710,7 +710,7 @@ namespace ZenbeVel
                     Panel_Content.Controls.Add(new Label()
                     {
                         Name = "Label_NoOrdersMessage",
-                        Text = noOrdersMessage + "",
+                        Text = noOrdersMessage,
                         Padding = new Padding(0, 36, 0, 0),
                         TextAlign = ContentAlignment.TopCenter,
                         Font = new Font("Roboto", 15F, FontStyle.Bold),
@@ -728,7 +728,7 @@ namespace ZenbeVel
                     Panel_Content.Controls.Add(new Label()
                     {
                         Name = "Label_NoOrdersMessage",
-                        Text = noOrdersMessage + "",
+                        Text = noOrdersMessage,
                         Padding = new Padding(0, 36, 0, 0),
                         TextAlign = ContentAlignment.TopCenter,
                         Font = new Font("Roboto", 15F, FontStyle.Bold),
@@ -904,7 +904,7 @@ namespace ZenbeVel
                     Panel_Content.Controls.Add(new Label()
                     {
                         Name = "Label_NoOrdersMessage",
-                        Text = noOrdersMessage + "",
+                        Text = noOrdersMessage,
                         Padding = new Padding(0, 36, 0, 0),
                         TextAlign = ContentAlignment.TopCenter,
                         Font = new Font("Roboto", 15F, FontStyle.Bold),
@@ -922,7 +922,7 @@ namespace ZenbeVel
                     Panel_Content.Controls.Add(new Label()
                     {
                         Name = "Label_NoOrdersMessage",
-                        Text = noOrdersMessage + "",
+                        Text = noOrdersMessage,
                         Padding = new Padding(0, 36, 0, 0),
                         TextAlign = ContentAlignment.TopCenter,
                         Font = new Font("Roboto", 15F, FontStyle.Bold),
@@ -1215,7 +1215,7 @@ namespace ZenbeVel
                     Panel_Content.Controls.Add(new Label()
                     {
                         Name = "Label_NoOrdersMessage",
-                        Text = noOrdersMessage + "",
+                        Text = noOrdersMessage,
                         Padding = new Padding(0, 36, 0, 0),
                         TextAlign = ContentAlignment.TopCenter,
                         Font = new Font("Roboto", 15F, FontStyle.Bold),
@@ -1233,7 +1233,7 @@ namespace ZenbeVel
                     Panel_Content.Controls.Add(new Label()
                     {
                         Name = "Label_NoOrdersMessage",
-                        Text = noOrdersMessage + "",
+                        Text = noOrdersMessage,
                         Padding = new Padding(0, 36, 0, 0),
                         TextAlign = ContentAlignment.TopCenter,
                         Font = new Font("Roboto", 15F, FontStyle.Bold),
@@ -2209,12 +2209,12 @@ namespace ZenbeVel
         {
             try
             {
-                var LoginAPIBaseURL = Settings.Default.Login_API_URL + "/print-app/order/status";
+                var url = Settings.Default.Login_API_URL + "/print-app/order/status";
 
                 // ThrowOnAnyError false lets HTTP error responses come back as responses, so their
                 // body is still parsed. The parse and the casts then raise the exceptions that the
                 // catch turns into messages.
-                var options = new RestClientOptions(LoginAPIBaseURL)
+                var options = new RestClientOptions(url)
                 {
                     ThrowOnAnyError = false,
                     MaxTimeout = -1
