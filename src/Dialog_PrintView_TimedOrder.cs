@@ -623,15 +623,10 @@ namespace ZenbeVel
                     {
                         if (row >= 0)
                         {
-                            double x = args.MarginBounds.Left,
-                            y = args.MarginBounds.Top,
-                            w = args.MarginBounds.Width,
-                            h = args.MarginBounds.Height;
-
-                            double pageLeft = x;
-                            double pageTop = y;
-                            double pageWidth = w;
-                            double pageHeight = h;
+                            double pageLeft = args.MarginBounds.Left;
+                            double pageTop = args.MarginBounds.Top;
+                            double pageWidth = args.MarginBounds.Width;
+                            double pageHeight = args.MarginBounds.Height;
 
                             double currentTop = pageTop;
 
@@ -708,12 +703,11 @@ namespace ZenbeVel
                                         break; // Move to the next page if item doesn't fit
                                     }
 
-                                    double value1 = w - size;
-                                    double v = (value1 / 2);
+                                    double qrCodeX = (pageWidth - size) / 2;
 
                                     using (var image = new Bitmap(PRINT_DATA[i].QRCode, new Size(size, size)))
                                     {
-                                        args.Graphics.DrawImage(image, ((int)v + (int)pageLeft), (int)currentTop);
+                                        args.Graphics.DrawImage(image, ((int)qrCodeX + (int)pageLeft), (int)currentTop);
                                     }
 
                                     currentTop += size;
@@ -831,15 +825,10 @@ namespace ZenbeVel
                         if (Row >= 0)
                         {
                             //Prints the document
-                            double x = args.MarginBounds.Left,
-                            y = args.MarginBounds.Top,
-                            w = args.MarginBounds.Width;
+                            double offsetLeft = args.MarginBounds.Left;
+                            double offsetWidth = args.MarginBounds.Width;
 
-                            double offsetLeft = x;
-                            double offsetTop = y;
-                            double offsetWidth = w;
-
-                            double pageTop = offsetTop;
+                            double pageTop = args.MarginBounds.Top;
 
                             for (int i = Row; i < SECONDARY_PRINT_DATA.Count; i++)
                             {
@@ -997,7 +986,7 @@ namespace ZenbeVel
             return new PrinterSettings
             {
                 PrinterName = Properties.Settings.Default.Settings_SecondaryPrinter,
-                Copies = Convert.ToInt16(1)
+                Copies = 1
             };
         }
 
@@ -1743,20 +1732,20 @@ namespace ZenbeVel
                     if (!string.IsNullOrWhiteSpace(comment))
                     {
                         int commentRows = 1;
-                        int commentPage = 0;
+                        int commentWords = 0;
                         char[] commentChars = comment.ToCharArray();
 
                         for (int i = 0; i < commentChars.Length; i++)
                         {
                             if (commentChars[i] == ' ')
                             {
-                                commentPage++;
+                                commentWords++;
 
-                                if (commentPage == 8)
+                                if (commentWords == 8)
                                 {
                                     commentRows++;
 
-                                    commentPage = 0;
+                                    commentWords = 0;
 
                                     commentChars[i] = '\n';
                                 }
@@ -2192,7 +2181,7 @@ namespace ZenbeVel
 
                     var bigOrderStatusText = string.Join(Environment.NewLine, bigOrderStatusTextArray.Select((word, index) => new { word, index }).GroupBy(x => x.index / 2).Select(grp => string.Join(" ", grp.Select(x => x.word))));
 
-                    int columns = (orderStatusText.Split(' ').Length + 1) / 2;
+                    int rows = (orderStatusText.Split(' ').Length + 1) / 2;
 
                     PRINT_DATA.Add(new CustomModels.PrintModel
                     {
@@ -2201,7 +2190,7 @@ namespace ZenbeVel
                             Text = bigOrderStatusText,
                             Font = new Font("Roboto", 15, FontStyle.Bold),
                             Brush = Brushes.Black,
-                            Height = columns * 24,
+                            Height = rows * 24,
                             Format = new StringFormat
                             {
                                 Alignment = StringAlignment.Center,
@@ -2278,7 +2267,7 @@ namespace ZenbeVel
 
                     var bigPaymentTypeText = string.Join(Environment.NewLine, bigPaymentTypeTextArray.Select((word, index) => new { word, index }).GroupBy(x => x.index / 2).Select(grp => string.Join(" ", grp.Select(x => x.word))));
 
-                    int columns = (paymentTypeText.Split(' ').Length + 1) / 2;
+                    int rows = (paymentTypeText.Split(' ').Length + 1) / 2;
 
                     PRINT_DATA.Add(new CustomModels.PrintModel
                     {
@@ -2287,7 +2276,7 @@ namespace ZenbeVel
                             Text = bigPaymentTypeText,
                             Font = new Font("Roboto", 15, FontStyle.Bold),
                             Brush = Brushes.Black,
-                            Height = columns * 24,
+                            Height = rows * 24,
                             Format = new StringFormat
                             {
                                 Alignment = StringAlignment.Center,
