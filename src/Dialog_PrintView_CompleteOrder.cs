@@ -115,7 +115,7 @@ namespace ZenbeVel
             var extTime = GetExtensionValue();
             var newTimeValue = extTime - 5;
 
-            if (!(newTimeValue < 10))
+            if (newTimeValue >= 10)
             {
                 Label_ExtensionTimeValue.Text = newTimeValue.ToString();
             }
@@ -126,7 +126,7 @@ namespace ZenbeVel
             var extTime = GetExtensionValue();
             var newTimeValue = extTime + 5;
 
-            if (!(newTimeValue > 90))
+            if (newTimeValue <= 90)
             {
                 Label_ExtensionTimeValue.Text = newTimeValue.ToString();
             }
@@ -580,99 +580,98 @@ namespace ZenbeVel
                 {
                     try
                     {
-                        if (!(row < 0))
+                        if (row >= 0)
                         {
-                            var totalWidth = args.MarginBounds.Left;
-                            var maxWidth = args.MarginBounds.Right;
-                            var height = args.MarginBounds.Top;
-                            var maxHeight = args.MarginBounds.Bottom;
+                            var left = args.MarginBounds.Left;
+                            var right = args.MarginBounds.Right;
+                            var top = args.MarginBounds.Top;
+                            var bottom = args.MarginBounds.Bottom;
 
-                            var availableWidth = maxWidth - totalWidth;
-                            var topHeight = height;
+                            var availableWidth = right - left;
+                            var currentTop = top;
 
                             for (int i = row; i < PRINT_DATA.Count; i++)
                             {
                                 row = i;
                                 if (PRINT_DATA[i].String != null)
                                 {
-                                    if (topHeight > height && (topHeight + PRINT_DATA[i].String.Height) > maxHeight)
+                                    if (currentTop > top && (currentTop + PRINT_DATA[i].String.Height) > bottom)
                                     {
                                         args.HasMorePages = true;
                                         break;
                                     }
                                     else
                                     {
-                                        args.Graphics.DrawString(PRINT_DATA[i].String.Text, PRINT_DATA[i].String.Font, PRINT_DATA[i].String.Brush, new Rectangle(totalWidth, topHeight, availableWidth, PRINT_DATA[i].String.Height), PRINT_DATA[i].String.Format);
-                                        topHeight += PRINT_DATA[i].String.Height;
+                                        args.Graphics.DrawString(PRINT_DATA[i].String.Text, PRINT_DATA[i].String.Font, PRINT_DATA[i].String.Brush, new Rectangle(left, currentTop, availableWidth, PRINT_DATA[i].String.Height), PRINT_DATA[i].String.Format);
+                                        currentTop += PRINT_DATA[i].String.Height;
                                     }
                                 }
                                 else if (PRINT_DATA[i].Strings != null)
                                 {
-                                    var widthHeight = 0;
+                                    var rowHeight = 0;
                                     foreach (var stringModel in PRINT_DATA[i].Strings)
                                     {
-                                        if (widthHeight < stringModel.Height)
-                                            widthHeight = stringModel.Height;
+                                        if (rowHeight < stringModel.Height)
+                                            rowHeight = stringModel.Height;
                                     }
 
-                                    if (topHeight > height && (topHeight + widthHeight) > maxHeight)
+                                    if (currentTop > top && (currentTop + rowHeight) > bottom)
                                     {
                                         args.HasMorePages = true;
                                         break;
                                     }
                                     else
                                     {
-                                        var widthOffset = totalWidth;
+                                        var cellX = left;
                                         foreach (var stringModel in PRINT_DATA[i].Strings)
                                         {
-                                            var valueWidth = availableWidth * stringModel.WidthPercentage;
-                                            args.Graphics.DrawString(stringModel.Text, stringModel.Font, stringModel.Brush, new Rectangle(widthOffset, topHeight, (int)valueWidth, widthHeight), stringModel.Format);
+                                            var cellWidth = availableWidth * stringModel.WidthPercentage;
+                                            args.Graphics.DrawString(stringModel.Text, stringModel.Font, stringModel.Brush, new Rectangle(cellX, currentTop, (int)cellWidth, rowHeight), stringModel.Format);
 
-                                            widthOffset += ((int)valueWidth);
+                                            cellX += ((int)cellWidth);
                                         }
 
-                                        topHeight += widthHeight;
+                                        currentTop += rowHeight;
                                     }
                                 }
                                 else if (PRINT_DATA[i].Line != null)
                                 {
-                                    if (topHeight > height && (topHeight + PRINT_DATA[i].Line.Height) > maxHeight)
+                                    if (currentTop > top && (currentTop + PRINT_DATA[i].Line.Height) > bottom)
                                     {
                                         args.HasMorePages = true;
                                         break;
                                     }
                                     else
                                     {
-                                        args.Graphics.DrawLine(PRINT_DATA[i].Line.Pen, new PointF(totalWidth, topHeight + (PRINT_DATA[i].Line.Height) / 2), new PointF(maxWidth, topHeight + (PRINT_DATA[i].Line.Height / 2)));
-                                        topHeight += PRINT_DATA[i].Line.Height;
+                                        args.Graphics.DrawLine(PRINT_DATA[i].Line.Pen, new PointF(left, currentTop + (PRINT_DATA[i].Line.Height) / 2), new PointF(right, currentTop + (PRINT_DATA[i].Line.Height / 2)));
+                                        currentTop += PRINT_DATA[i].Line.Height;
                                     }
                                 }
                                 else if (PRINT_DATA[i].QRCode != null)
                                 {
                                     int qrSize = 150;
-                                    if (!(availableWidth > qrSize))
+                                    if (availableWidth <= qrSize)
                                     {
                                         qrSize = Convert.ToInt32(availableWidth * 0.4);
                                     }
 
-                                    if (topHeight > height && (topHeight + qrSize) > maxHeight)
+                                    if (currentTop > top && (currentTop + qrSize) > bottom)
                                     {
                                         args.HasMorePages = true;
                                         break;
                                     }
                                     else
                                     {
-                                        var diff = availableWidth - qrSize;
-                                        var offset = (double)diff / 2;
+                                        var remainingWidth = availableWidth - qrSize;
+                                        var qrCodeX = (double)remainingWidth / 2;
 
                                         // Print QrCode
-                                        var image = PRINT_DATA[i].QRCode;
-                                        using (Image qrImage = new Bitmap(image, new Size(qrSize, qrSize)))
+                                        using (Image qrImage = new Bitmap(PRINT_DATA[i].QRCode, new Size(qrSize, qrSize)))
                                         {
-                                            args.Graphics.DrawImage(qrImage, (int)offset + totalWidth, topHeight);
+                                            args.Graphics.DrawImage(qrImage, (int)qrCodeX + left, currentTop);
                                         }
 
-                                        topHeight += qrSize;
+                                        currentTop += qrSize;
                                     }
                                 }
                             }
@@ -773,22 +772,22 @@ namespace ZenbeVel
                 {
                     try
                     {
-                        if (!(Row < 0))
+                        if (Row >= 0)
                         {
-                            var totalWidth = args.MarginBounds.Left;
-                            var maxWidth = args.MarginBounds.Right;
-                            var height = args.MarginBounds.Top;
+                            var left = args.MarginBounds.Left;
+                            var right = args.MarginBounds.Right;
+                            var top = args.MarginBounds.Top;
 
-                            var availableWidth = maxWidth - totalWidth;
-                            var topHeight = height;
+                            var availableWidth = right - left;
+                            var currentTop = top;
 
                             for (int i = Row; i < SECONDARY_PRINT_DATA.Count; i++)
                             {
                                 Row = i;
                                 if (SECONDARY_PRINT_DATA[i].String != null)
                                 {
-                                    args.Graphics.DrawString(SECONDARY_PRINT_DATA[i].String.Text, SECONDARY_PRINT_DATA[i].String.Font, SECONDARY_PRINT_DATA[i].String.Brush, new Rectangle(totalWidth, topHeight, availableWidth, SECONDARY_PRINT_DATA[i].String.Height), SECONDARY_PRINT_DATA[i].String.Format);
-                                    topHeight += SECONDARY_PRINT_DATA[i].String.Height;
+                                    args.Graphics.DrawString(SECONDARY_PRINT_DATA[i].String.Text, SECONDARY_PRINT_DATA[i].String.Font, SECONDARY_PRINT_DATA[i].String.Brush, new Rectangle(left, currentTop, availableWidth, SECONDARY_PRINT_DATA[i].String.Height), SECONDARY_PRINT_DATA[i].String.Format);
+                                    currentTop += SECONDARY_PRINT_DATA[i].String.Height;
                                 }
                                 else if (SECONDARY_PRINT_DATA[i].Line != null)
                                 {
@@ -1627,18 +1626,18 @@ namespace ZenbeVel
 
                     if(!string.IsNullOrWhiteSpace(itemComment))
                     {
-                        var wordCount = 1;
-                        var wordValue = 0;
+                        var lineCount = 1;
+                        var wordCount = 0;
                         var itemCommentChars = itemComment.ToCharArray();
                         for (int i = 0; i < itemCommentChars.Length; i++)
                         {
                             if(itemCommentChars[i] == ' ')
                             {
-                                wordValue++;
-                                if(wordValue == 8)
+                                wordCount++;
+                                if(wordCount == 8)
                                 {
-                                    wordCount++;
-                                    wordValue = 0;
+                                    lineCount++;
+                                    wordCount = 0;
                                     itemCommentChars[i] = '\n';
                                 }
                             }
@@ -1652,7 +1651,7 @@ namespace ZenbeVel
                                 Text = itemComment,
                                 Font = new Font("Roboto", 7, FontStyle.Bold),
                                 Brush = Brushes.Black,
-                                Height = 20 * wordCount,
+                                Height = 20 * lineCount,
                                 Format = new StringFormat
                                 {
                                     Alignment = StringAlignment.Near,
