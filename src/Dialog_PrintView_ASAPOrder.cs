@@ -882,7 +882,7 @@ namespace ZenbeVel
 								{
 									int qrCodeWidth = 150;
 
-									if (!(Margin_WIDTH > qrCodeWidth))
+									if (Margin_WIDTH <= qrCodeWidth)
 									{
 										qrCodeWidth = Convert.ToInt32(Margin_WIDTH * 0.4);
 									}
