@@ -44,27 +44,27 @@ namespace ZenbeVel
             SECONDARY_PRINT_DATA = new List<PrintModel>();
             InitializeComponent();
             var RESOLUTION = Screen.FromControl(this).Bounds;
-            var MENU_HEIGHT = (RESOLUTION.Height > RESOLUTION.Width) ? (RESOLUTION.Height - 100) : (RESOLUTION.Height - 150);
+            var DIALOG_HEIGHT = (RESOLUTION.Height > RESOLUTION.Width) ? (RESOLUTION.Height - 100) : (RESOLUTION.Height - 150);
             switch (Settings.Default.Settings_PrintSize)
             {
                 case "58mm":
                     Width = 450;
-                    Height = MENU_HEIGHT;
+                    Height = DIALOG_HEIGHT;
                     break;
 
                 case "80mm":
                     Width = 450;
-                    Height = MENU_HEIGHT;
+                    Height = DIALOG_HEIGHT;
                     break;
 
                 case "A4":
-                    Width = MENU_HEIGHT;
-                    Height = MENU_HEIGHT;
+                    Width = DIALOG_HEIGHT;
+                    Height = DIALOG_HEIGHT;
                     break;
 
                 case "A5":
-                    Width = MENU_HEIGHT;
-                    Height = MENU_HEIGHT;
+                    Width = DIALOG_HEIGHT;
+                    Height = DIALOG_HEIGHT;
                     break;
             }
         }
@@ -399,7 +399,7 @@ namespace ZenbeVel
                                         var CURRENT_X = X;
                                         foreach (var DRAW_STRINGS in PRINT_DATA[ROW_INDEX].Strings)
                                         {
-                                            var STRING_WIDTH = (double)(WIDTH * DRAW_STRINGS.WidthPercentage);
+                                            var STRING_WIDTH = WIDTH * DRAW_STRINGS.WidthPercentage;
                                             args.Graphics.DrawString(DRAW_STRINGS.Text, DRAW_STRINGS.Font, DRAW_STRINGS.Brush, new Rectangle(CURRENT_X, CURRENT_Y, (int)STRING_WIDTH, MAX_HEIGHT), DRAW_STRINGS.Format);
                                             CURRENT_X += (int)STRING_WIDTH;
                                         }
@@ -421,27 +421,25 @@ namespace ZenbeVel
                                 }
                                 else if (PRINT_DATA[ROW_INDEX].QRCode != null)
                                 {
-                                    var QR_WIDTH = 150;
-                                    var QR_HEIGHT = 0;
-                                    if (WIDTH <= QR_WIDTH)
+                                    var QR_SIZE = 150;
+                                    if (WIDTH <= QR_SIZE)
                                     {
-                                        QR_WIDTH = Convert.ToInt32(WIDTH * .4);
+                                        QR_SIZE = Convert.ToInt32(WIDTH * .4);
                                     }
-                                    QR_HEIGHT = QR_WIDTH;
-                                    if (CURRENT_Y > Y && (CURRENT_Y + QR_HEIGHT) > MAX_Y)
+                                    if (CURRENT_Y > Y && (CURRENT_Y + QR_SIZE) > MAX_Y)
                                     {
                                         args.HasMorePages = true;
                                         break;
                                     }
                                     else
                                     {
-                                        var LEFT_OVER = WIDTH - QR_WIDTH;
+                                        var LEFT_OVER = WIDTH - QR_SIZE;
                                         var SPACE = LEFT_OVER / 2;
-                                        using (var CONVERT_IMAGE = new Bitmap(PRINT_DATA[ROW_INDEX].QRCode, new Size(QR_WIDTH, QR_HEIGHT)))
+                                        using (var CONVERT_IMAGE = new Bitmap(PRINT_DATA[ROW_INDEX].QRCode, new Size(QR_SIZE, QR_SIZE)))
                                         {
-                                            args.Graphics.DrawImage(CONVERT_IMAGE, (int)(SPACE) + X, CURRENT_Y);
+                                            args.Graphics.DrawImage(CONVERT_IMAGE, SPACE + X, CURRENT_Y);
                                         }
-                                        CURRENT_Y += QR_HEIGHT;
+                                        CURRENT_Y += QR_SIZE;
                                     }
                                 }
                             }
