@@ -328,14 +328,14 @@ namespace ZenbeVel
                                         // and a size of 150, it starts (300 - 150) / 2 = 75 past
                                         // the left margin.
                                         double remainingWidth = printableAreaWidth - heightOfQRCode;
-                                        double qrCodeWidth = remainingWidth / 2;
+                                        double qrCodeX = remainingWidth / 2;
 
                                         // The source image is scaled into a temporary bitmap that
                                         // is disposed right after drawing, so only the PRINT_DATA
                                         // image outlives the page.
                                         using (Image img = new Bitmap(PRINT_DATA[i].QRCode, new Size(heightOfQRCode, heightOfQRCode)))
                                         {
-                                            args.Graphics.DrawImage(img, (int)qrCodeWidth + printableAreaLeft, heightCalculatedSoFar);
+                                            args.Graphics.DrawImage(img, (int)qrCodeX + printableAreaLeft, heightCalculatedSoFar);
                                         }
                                         heightCalculatedSoFar = heightCalculatedSoFar + heightOfQRCode;
                                     }
