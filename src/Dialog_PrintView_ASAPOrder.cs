@@ -1592,8 +1592,8 @@ namespace ZenbeVel
 				string special_note = ConvertToJToken(Data["special_note"], "N/A");
 
 				int instructionsHeight = 0;
-				int instructionsCount = GetPageCharacterLimit();
-				for (int i = 0; i < special_note.Length; i = i + instructionsCount)
+				int instructionsCharacterLimit = GetPageCharacterLimit();
+				for (int i = 0; i < special_note.Length; i = i + instructionsCharacterLimit)
 				{
 					instructionsHeight = instructionsHeight + 15;
 				}
@@ -1698,8 +1698,8 @@ namespace ZenbeVel
 
 					string itemsDescription = (int)itemsCount + "x " + ConvertToJToken(dataItem["name"], "-");
 					int itemHeight = 0;
-					int itemCount = GetPageCharacterLimit();
-					for (int i = 0; i < itemsDescription.Length; i = i + itemCount)
+					int itemCharacterLimit = GetPageCharacterLimit();
+					for (int i = 0; i < itemsDescription.Length; i = i + itemCharacterLimit)
 					{
 						itemHeight = itemHeight + 15;
 					}
