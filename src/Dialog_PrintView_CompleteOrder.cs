@@ -1567,17 +1567,17 @@ namespace ZenbeVel
                     var itemTotalPrice = itemCount * itemDishPrice;
                     var itemGrossTotal = (double)item["gross_total"];
                     var itemComment = (string)item["comment"];
-                    var itemDishPriceText = "";
                     var itemTotalPriceText = "";
+                    var itemGrossTotalText = "";
                     if (FORM_HOME.CURRENCY_POSITION == "after")
                     {
-                        itemDishPriceText = itemTotalPrice.ToString("N2") + " " + FORM_HOME.CURRENCY_SYMBOL;
-                        itemTotalPriceText = itemGrossTotal.ToString("N2") + " " + FORM_HOME.CURRENCY_SYMBOL;
+                        itemTotalPriceText = itemTotalPrice.ToString("N2") + " " + FORM_HOME.CURRENCY_SYMBOL;
+                        itemGrossTotalText = itemGrossTotal.ToString("N2") + " " + FORM_HOME.CURRENCY_SYMBOL;
                     }
                     else
                     {
-                        itemDishPriceText = FORM_HOME.CURRENCY_SYMBOL + " " + itemTotalPrice.ToString("N2");
-                        itemTotalPriceText = FORM_HOME.CURRENCY_SYMBOL + " " + itemGrossTotal.ToString("N2");
+                        itemTotalPriceText = FORM_HOME.CURRENCY_SYMBOL + " " + itemTotalPrice.ToString("N2");
+                        itemGrossTotalText = FORM_HOME.CURRENCY_SYMBOL + " " + itemGrossTotal.ToString("N2");
                     }
                     var itemNameText = ((int)itemCount) + "x " + ConvertToJToken(item["name"], "-");
                     
@@ -1604,7 +1604,7 @@ namespace ZenbeVel
                     });
                     Strings.Add(new PrintDrawStringsModel
                     {
-                        Text = itemDishPriceText,
+                        Text = itemTotalPriceText,
                         Font = new Font("Roboto", 9, FontStyle.Regular),
                         Brush = Brushes.Black,
                         Height = itemNameHeight,
@@ -1722,7 +1722,7 @@ namespace ZenbeVel
                     {
                         String = new PrintDrawStringModel
                         {
-                            Text = itemTotalPriceText,
+                            Text = itemGrossTotalText,
                             Font = new Font("Roboto", 9, FontStyle.Regular),
                             Brush = Brushes.Black,
                             Height = 20,
