@@ -1422,11 +1422,11 @@ namespace ZenbeVel
                         orderGrossTotalFormatted = $"{FORM_HOME.CURRENCY_SYMBOL} {orderGrossTotal.ToString("N2")}";
                     }
                     var mainDishLine = $"{((int)itemCount).ToString()}x {ConvertToJToken(ORDERS_ITEMS["name"], "-")}";
-                    int mainDishCount = 0;
+                    int mainDishHeight = 0;
                     int dishCharacterLimit = GetPageCharacterLimit();
                     for (int DISH_INDEX = 0; DISH_INDEX < mainDishLine.Length; DISH_INDEX += dishCharacterLimit)
                     {
-                        mainDishCount += 15;
+                        mainDishHeight += 15;
                     }
                     var DRAW_STRINGS = new List<PrintDrawStringsModel>();
 
@@ -1435,7 +1435,7 @@ namespace ZenbeVel
                         Text = mainDishLine,
                         Font = new Font("Roboto", 9F, FontStyle.Regular),
                         Brush = Brushes.Black,
-                        Height = mainDishCount,
+                        Height = mainDishHeight,
                         WidthPercentage = .7,
                         Format = new StringFormat
                         {
@@ -1448,7 +1448,7 @@ namespace ZenbeVel
                         Text = itemsPriceFormatted,
                         Font = new Font("Roboto", 9F, FontStyle.Regular),
                         Brush = Brushes.Black,
-                        Height = mainDishCount,
+                        Height = mainDishHeight,
                         WidthPercentage = .3,
                         Format = new StringFormat
                         {
