@@ -62,11 +62,8 @@ namespace ZenbeVel
         /// Order_Data_Event all treat every other value as rejected. The constructor starts on 2.
         /// </summary>
         private int OPTION;
-        /// <summary>
-        /// These are the Win32 message numbers 0x114 and 0x115, written in decimal.
-        /// </summary>
-        private const int WM_HSCROLL = 276;
-        private const int WM_VSCROLL = 277;
+        private const int WM_HSCROLL = 0x114;
+        private const int WM_VSCROLL = 0x115;
 
         private TableLayoutPanel TableLayoutPanel_Main;
         private TableLayoutPanel TableLayoutPanel_Rejected;
